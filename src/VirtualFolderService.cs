@@ -46,3 +46,20 @@ public sealed record FolderDeletionPreview(
 public sealed record FolderDeletionResult(
     FolderDeletionPreview DeletedFolder,
     bool ManagedContentCleanupSucceeded);
+
+public enum FolderItemKind { File, Directory }
+
+public enum ReferenceResolutionStatus { Resolved, Relocated, Missing }
+
+public sealed class FolderItem
+{
+    public Guid Id { get; set; }
+
+    public FolderItemKind Kind { get; set; }
+
+    public string Path { get; set; } = string.Empty;
+
+    public bool IsAppOwned { get; set; }
+
+    public DateTimeOffset AddedAtUtc { get; set; }
+}
